@@ -129,22 +129,22 @@ namespace ttest_ind
             textBoxLst.Clear();
             textBoxLst.Text = textBoxXLabel.Text;
             nx = dataGridViewX.RowCount;
-            // Lines are separated by "\r". The print routine reads them back through
+            // Lines are separated by "\r\n". The print routine reads them back through
             // textBoxLst.Lines.
-            textBoxLst.Text += "\r" + nx.ToString();
+            textBoxLst.Text += "\r\n" + nx.ToString();
             for (int i = 0; i < dataGridViewX.RowCount; i++)
             {
                 int n = i + 1;
-                textBoxLst.Text += "\r" + "x[" + n.ToString() + "] = " + dataGridViewX.Rows[i].Cells[0].Value;
+                textBoxLst.Text += "\r\n" + "x[" + n.ToString() + "] = " + dataGridViewX.Rows[i].Cells[0].Value;
             }
 
-            textBoxLst.Text += "\r\r" + textBoxYLabel.Text;
+            textBoxLst.Text += "\r\n\r\n" + textBoxYLabel.Text;
             ny = dataGridViewY.RowCount;
-            textBoxLst.Text += "\r" + ny.ToString();
+            textBoxLst.Text += "\r\n" + ny.ToString();
             for (int i = 0; i < dataGridViewY.RowCount; i++)
             {
                 int n = i + 1;
-                textBoxLst.Text += "\r" + "y[" + n.ToString() + "] = " + dataGridViewY.Rows[i].Cells[0].Value;
+                textBoxLst.Text += "\r\n" + "y[" + n.ToString() + "] = " + dataGridViewY.Rows[i].Cells[0].Value;
             }
 
             if (printDialog1.ShowDialog() == DialogResult.OK)
