@@ -226,7 +226,7 @@ public class Form1Tests : IDisposable
 
     static string Run(string program, string args)
     {
-        var info = new ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true };
+        var info = new ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
         using (var p = Process.Start(info))
         {
             string output = p.StandardOutput.ReadToEnd();
