@@ -62,31 +62,37 @@ namespace ttest_ind
                 openFileDialog1.FileName, Encoding.GetEncoding("shift-jis"));
             int nx, ny;
 
-            s = sr.ReadLine();
-            textBoxXLabel.Text = s;
-
-            // A line that is not an integer throws here, before the reader is closed.
-            nx = int.Parse(sr.ReadLine());
-            dataGridViewX.RowCount = nx;
-            for (int i = 0; i < nx; i++)
+            try
             {
-                dataGridViewX.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
                 s = sr.ReadLine();
-                dataGridViewX.Rows[i].Cells[0].Value = s;
+                textBoxXLabel.Text = s;
+
+                // A line that is not an integer throws here; the finally below still closes the reader.
+                nx = int.Parse(sr.ReadLine());
+                dataGridViewX.RowCount = nx;
+                for (int i = 0; i < nx; i++)
+                {
+                    dataGridViewX.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
+                    s = sr.ReadLine();
+                    dataGridViewX.Rows[i].Cells[0].Value = s;
+                }
+
+                s = sr.ReadLine();
+                textBoxYLabel.Text = s;
+
+                ny = int.Parse(sr.ReadLine());
+                dataGridViewY.RowCount = ny;
+                for (int i = 0; i < ny; i++)
+                {
+                    dataGridViewY.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
+                    s = sr.ReadLine();
+                    dataGridViewY.Rows[i].Cells[0].Value = s;
+                }
             }
-
-            s = sr.ReadLine();
-            textBoxYLabel.Text = s;
-
-            ny = int.Parse(sr.ReadLine());
-            dataGridViewY.RowCount = ny;
-            for (int i = 0; i < ny; i++)
+            finally
             {
-                dataGridViewY.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
-                s = sr.ReadLine();
-                dataGridViewY.Rows[i].Cells[0].Value = s;
+                sr.Close();
             }
-            sr.Close();
         }
 
         /// <summary>
@@ -199,6 +205,7 @@ namespace ttest_ind
                         break;
                 }
             }
+            printFont.Dispose();
             // Advance past the lines drawn on this page, so the next Print() call resumes there.
             ppos += i;
         }
