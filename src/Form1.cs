@@ -174,15 +174,11 @@ namespace ttest_ind
         {
             int i, y;
             Font printFont;
-            Rectangle bounds;
 
             printFont = new Font("ＭＳ ゴシック", 10);
-            bounds = e.MarginBounds;
-            int left = bounds.Left;
-            bounds = e.MarginBounds;
-            int top = bounds.Top;
-            bounds = e.MarginBounds;
-            int bottom = bounds.Bottom;
+            int left = e.MarginBounds.Left;
+            int top = e.MarginBounds.Top;
+            int bottom = e.MarginBounds.Bottom;
             i = 0;
             // A page is used only if there is room for at least one 20-unit line above a 40-unit
             // bottom reserve.
@@ -194,7 +190,7 @@ namespace ttest_ind
                     e.Graphics.DrawString(
                         textBoxLst.Lines[ppos + i],
                         printFont,
-                        System.Drawing.Brushes.Black,
+                        Brushes.Black,
                         left, y);
                     i++;
                     // 1 行で縦 20 の大きさ
