@@ -140,8 +140,7 @@ namespace ttest_ind
             textBoxLst.Text += "\r\n" + nx.ToString();
             for (int i = 0; i < dataGridViewX.RowCount; i++)
             {
-                int n = i + 1;
-                textBoxLst.Text += "\r\n" + "x[" + n.ToString() + "] = " + dataGridViewX.Rows[i].Cells[0].Value;
+                textBoxLst.Text += "\r\n" + "x[" + (i + 1).ToString() + "] = " + dataGridViewX.Rows[i].Cells[0].Value;
             }
 
             textBoxLst.Text += "\r\n\r\n" + textBoxYLabel.Text;
@@ -149,8 +148,7 @@ namespace ttest_ind
             textBoxLst.Text += "\r\n" + ny.ToString();
             for (int i = 0; i < dataGridViewY.RowCount; i++)
             {
-                int n = i + 1;
-                textBoxLst.Text += "\r\n" + "y[" + n.ToString() + "] = " + dataGridViewY.Rows[i].Cells[0].Value;
+                textBoxLst.Text += "\r\n" + "y[" + (i + 1).ToString() + "] = " + dataGridViewY.Rows[i].Cells[0].Value;
             }
 
             if (printDialog1.ShowDialog() == DialogResult.OK)
@@ -220,8 +218,7 @@ namespace ttest_ind
             // Only rows from r downward change position, so only their headers are renumbered.
             for (i = r; i < dataGridViewX.RowCount; i++)
             {
-                int n = i + 1;
-                dataGridViewX.Rows[i].HeaderCell.Value = n.ToString() + " 番目";
+                dataGridViewX.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
             }
         }
 
@@ -236,8 +233,7 @@ namespace ttest_ind
             dataGridViewY.Rows[r].Cells[0].Value = "";
             for (i = r; i < dataGridViewY.RowCount; i++)
             {
-                int n = i + 1;
-                dataGridViewY.Rows[i].HeaderCell.Value = n.ToString() + " 番目";
+                dataGridViewY.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
             }
         }
 
@@ -260,8 +256,7 @@ namespace ttest_ind
             dataGridViewX.RowCount -= 1;
             for (i = r; i < dataGridViewX.RowCount; i++)
             {
-                int n = i + 1;
-                dataGridViewX.Rows[i].HeaderCell.Value = n.ToString() + " 番目";
+                dataGridViewX.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
             }
         }
 
@@ -282,8 +277,7 @@ namespace ttest_ind
             dataGridViewY.RowCount -= 1;
             for (i = r; i < dataGridViewY.RowCount; i++)
             {
-                int n = i + 1;
-                dataGridViewY.Rows[i].HeaderCell.Value = n.ToString() + " 番目";
+                dataGridViewY.Rows[i].HeaderCell.Value = (i + 1).ToString() + " 番目";
             }
         }
 
@@ -313,9 +307,8 @@ namespace ttest_ind
             }
             catch (Exception ev)
             {
-                // i still holds the index that failed, so k is its 1-based row number.
-                int k = 1 + i;
-                MessageBox.Show("Value error...x[" + k.ToString() + "] --> " + ev.ToString());
+                // i still holds the index that failed.
+                MessageBox.Show("Value error...x[" + (i + 1).ToString() + "] --> " + ev.ToString());
                 return;
             }
             m = dataGridViewY.RowCount;
@@ -327,8 +320,7 @@ namespace ttest_ind
             }
             catch (Exception ev)
             {
-                int k = 1 + i;
-                MessageBox.Show("Value error...y[" + k.ToString() + "] --> " + ev.ToString());
+                MessageBox.Show("Value error...y[" + (i + 1).ToString() + "] --> " + ev.ToString());
                 return;
             }
             // All input is parsed before the output file is chosen, so bad data never creates an
@@ -352,9 +344,7 @@ namespace ttest_ind
             sw.WriteLine("データ =");
             for (i = 0; i < n; i++)
             {
-                double v = x[i];
-                int k = 1 + i;
-                sw.WriteLine("        x[" + k.ToString() + "] = " + v.ToString());
+                sw.WriteLine("        x[" + (i + 1).ToString() + "] = " + x[i].ToString());
             }
             sw.WriteLine();
             sw.WriteLine("第２変数 ==> " + textBoxYLabel.Text);
@@ -362,9 +352,7 @@ namespace ttest_ind
             sw.WriteLine("データ =");
             for (i = 0; i < m; i++)
             {
-                double v = y[i];
-                int k = 1 + i;
-                sw.WriteLine("        y[" + k.ToString() + "] = " + v.ToString());
+                sw.WriteLine("        y[" + (i + 1).ToString() + "] = " + y[i].ToString());
             }
             // 平均値を求める。
             double sum = 0;
@@ -422,8 +410,7 @@ namespace ttest_ind
             double t = (avx - avy) / Math.Sqrt((t1 + t2) * (1.0 / m + 1.0 / n) / (n + m - 2.0));
             sw.WriteLine();
             // The degrees of freedom match the divisor used in the pooled variance above.
-            int j = n + m - 2;
-            sw.WriteLine("t = " + t.ToString("F5") + "   自由度 = " + j.ToString());
+            sw.WriteLine("t = " + t.ToString("F5") + "   自由度 = " + (n + m - 2).ToString());
             sw.Close();
             labelMsg.Text = "計算を終了しました。";
             MessageBox.Show(saveFileDialog1.FileName + " was saved.");
