@@ -355,16 +355,16 @@ namespace ttest_ind
                 sw.WriteLine("        y[" + (i + 1).ToString() + "] = " + y[i].ToString());
             }
             // 平均値を求める。
-            double sum = 0;
+            double sumx = 0;
             for (i = 0; i < n; i++)
-                sum += x[i];
+                sumx += x[i];
             // Sample means. An empty grid cannot reach here, because the delete handlers always
             // keep at least one row.
-            double avx = sum / n;
-            double suay = 0;
+            double avx = sumx / n;
+            double sumy = 0;
             for (i = 0; i < m; i++)
-                suay += y[i];
-            double avy = suay / m;
+                sumy += y[i];
+            double avy = sumy / m;
             // Xの分散を求める。
             double suxx = 0;
             for (i = 0; i < n; i++)
